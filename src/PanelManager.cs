@@ -211,7 +211,7 @@ public class PanelManager : MonoBehaviour {
 
     public void Sfx(GameObject obj)
     {
-        _bgm.SetActive(!_bgm.active);
+        _sfx.SetActive(!_sfx.active);
         // Setting 1 means muted. Muting shows a short bubble, and unmuting plays the click as
         // feedback.
         if (PlayerPrefs.GetInt("sfx") == 0)
@@ -229,7 +229,7 @@ public class PanelManager : MonoBehaviour {
     }
     public void Bgm(GameObject obj)
     {
-        _sfx.SetActive(!_sfx.active);
+        _bgm.SetActive(!_bgm.active);
         // Turns the music on the "bgm"-tagged source on or off immediately, alongside the saved
         // setting.
         if (PlayerPrefs.GetInt("bgm") == 0)
