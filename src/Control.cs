@@ -38,7 +38,7 @@ public class Control : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Velocity is written only while playing.
+		// The player moves only while playing; otherwise it stands still.
 		if(GameMaster.GameMaster.status == GameMaster.GameMaster.GameStatus.playing){
 			if(GameMaster.Masukan.arah == GameMaster.Masukan.input.kanan){
 				body.velocity = new Vector3(speed, 0f, 0f);
@@ -47,6 +47,8 @@ public class Control : MonoBehaviour {
 			}else{
 				body.velocity = Vector3.zero;
 			}
+		}else{
+			body.velocity = Vector3.zero;
 		}
 	}
 

@@ -32,7 +32,7 @@ public class ItemHistory : MonoBehaviour {
 			}
 		}
 		// Scenes with only 6 or 12 slots skip the later habitats.
-		if(Items.Length>5)
+		if(Items.Length>6)
 		{
 			for(int i=0; i<6; i++)
 			{
@@ -51,7 +51,7 @@ public class ItemHistory : MonoBehaviour {
 				}
 			}
 		}
-		if(Items.Length>11)
+		if(Items.Length>12)
 		{
 			for(int i=0; i<6; i++)
 			{

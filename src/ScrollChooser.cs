@@ -129,15 +129,15 @@ public class ScrollChooser : MonoBehaviour {
 			teksIng[indexHistory[indexHewan]].SetActive(true);
 			judulIng[indexHistory[indexHewan]].SetActive(true);
 		}
-		if(indexHewan<6)
+		if(indexHistory[indexHewan]<6)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[0];
 		}
-		else if(indexHewan<12)
+		else if(indexHistory[indexHewan]<12)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[1];
 		}
-		else if(indexHewan<18)
+		else if(indexHistory[indexHewan]<18)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[2];
 		}

@@ -216,6 +216,18 @@ public class GameTests {
 		Assert.Equal("latar_darat", Sprite("latar"));
 		Do("scroll 0.25", "wait 0.1");
 		Assert.Equal(0.75f, Shown("slider").GetComponent<Slider>().value);
+		// A list of 6 or 12 slots shows only the habitats that fill it.
+		for (int i = 0; i < 6; i++) PlayerPrefs.SetInt("1air" + i, 1);
+		PlayerPrefs.SetInt("1udara0", 1);
+		ItemHistory full = Shown("panel_history").GetComponent<ItemHistory>();
+		foreach (int slots in new[] { 6, 12 }) {
+			ItemHistory list = new GameObject("list").AddComponent<ItemHistory>();
+			list.Items = Enumerable.Range(0, slots).Select(i => new GameObject("slot").AddComponent<Image>().gameObject).ToArray();
+			(list.darat, list.air, list.udara) = (full.darat, full.air, full.udara);
+			Engine.Frame();
+			Assert.All(list.Items, item => Assert.NotNull(item.GetComponent<Image>().sprite));
+		}
+		Assert.DoesNotContain("error", said.ToString());
 	}
 
 	[Fact]
@@ -402,7 +414,7 @@ public class GameTests {
 		}
 		var words = new[] { (GM.Sdarat, GM.Jdarat), (GM.SEdarat, GM.JEdarat), (GM.Sair, GM.Jair), (GM.SEair, GM.JEair), (GM.Sudara, GM.Judara), (GM.SEudara, GM.JEudara) };
 		foreach ((int[][] letters, string[][] word) in words) {
-			for (int k = 0; k < 6; k++) Assert.All(letters[k], i => Assert.Contains(((char)('A' + i)).ToString(), word[k]));
+			for (int k = 0; k < 6; k++) Assert.Equal(word[k], letters[k].Select(i => ((char)('A' + i)).ToString()));
 		}
 		Assert.All(GM.FDarat.Concat(GM.FAir).Concat(GM.FUdara), i => Assert.InRange(i, 0, GM.arrayMakanan.Length - 1));
 	}

@@ -152,7 +152,7 @@ namespace GameMaster {
 
 		public static string[]	 	Jelang	 = {"E", "L", "A", "N", "G"};
 		public static string[]	 	Jbangau	 = {"B", "A", "N", "G", "A","U"};
-		public static string[]	 	Jkakaktua= {"K", "A", "K", "A", "T","U", "A"};
+		public static string[]	 	Jkakaktua= {"K", "A", "K", "A", "K", "T","U", "A"};
 		public static string[]	 	Jlebah	 = {"L", "E", "B", "A", "H"};
 		public static string[]	 	Jgagak	 = {"G", "A", "G", "A", "K"};
 		public static string[]	 	Jmerpati = {"M", "E", "R", "P", "A", "T","I"};
