@@ -57,22 +57,19 @@ public class Control : MonoBehaviour {
 			bool ada 	= false;
 			bool status = false;
 			int i	 	= 0;
-			GameObject soal	= col.gameObject;
 			// Fills the first uncaught slot holding this letter. Repeated letters, like the two A
 			// in BADAK, fill left to right, one per catch.
 			while(!ada){
-				Font coba = soal.GetComponent<Font>();
-				if(coba.font == GameMaster.GameMaster.jawaban[i]){
+				Font huruf = col.gameObject.GetComponent<Font>();
+				if(huruf.font == GameMaster.GameMaster.jawaban[i]){
 					if(!GameMaster.GameMaster.statusjawaban[i]){
 						GameMaster.GameMaster.statusjawaban[i]	= true;
 						// Each answer slot's UI object needs the tag "jawaban" + its index.
 						GameObject jawaban				= GameObject.FindGameObjectWithTag("jawaban" + i);
-						GameObject parent 				= GameObject.FindGameObjectWithTag("buble");
-						GameObject test 				= parent.GetComponent<GameplaySetting>().buble;
-						test.GetComponent<Transform>().position  	= Camera.main.ScreenToWorldPoint(jawaban.GetComponent<RectTransform>().position);
-						test.SetActive(true);
-						Jawaban getJawaban				= jawaban.GetComponent<Jawaban>();
-						jawaban.GetComponent<UnityEngine.UI.Image>().sprite			= getJawaban.jawabanIsi;
+						GameObject buble 				= GameObject.FindGameObjectWithTag("buble").GetComponent<GameplaySetting>().buble;
+						buble.GetComponent<Transform>().position  	= Camera.main.ScreenToWorldPoint(jawaban.GetComponent<RectTransform>().position);
+						buble.SetActive(true);
+						jawaban.GetComponent<UnityEngine.UI.Image>().sprite			= jawaban.GetComponent<Jawaban>().jawabanIsi;
 						i 						= GameMaster.GameMaster.jawaban.Length;
 						ada						= true;
 					}
@@ -97,9 +94,7 @@ public class Control : MonoBehaviour {
 				}
 			}
 		}else if(col.gameObject.tag == "makanan"){
-			GameObject makanan 	= col.gameObject;
-			Font getFont		= makanan.GetComponent<Font>();
-			int mem				= getFont.makanan;
+			int makanan			= col.gameObject.GetComponent<Font>().makanan;
 			int cek;
 			if(GameMaster.GameMaster.indexHabitat == 0){
 				if(GameMaster.GameMaster.bahasa == 0){
@@ -121,7 +116,7 @@ public class Control : MonoBehaviour {
 					cek = GameMaster.GameMaster.FUdara[GameMaster.GameMaster.UEudara[GameMaster.GameMaster.indexhewan]];
 				}
 			}
-			if(cek == mem){
+			if(cek == makanan){
 				if(PlayerPrefs.GetInt("sfx") == 0){
 					GameObject.FindGameObjectWithTag("true").GetComponent<AudioSource>().Play();
 				}
