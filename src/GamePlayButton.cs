@@ -39,7 +39,7 @@ public class GamePlayButton : MonoBehaviour {
 		bool next = false;
 		// After the last animal, the next habitat opens only when all six here have stars;
 		// otherwise the menu loads. The last habitat always goes back to the menu.
-		if(GameMaster.GameMaster.indexhewan == 5){
+		if(GameMaster.GameMaster.indexhewan == GameMaster.GameMaster.maxindex){
 			if(GameMaster.GameMaster.indexHabitat < 2){
 				for(int i = 0; i < 6; i++){
 					if(PlayerPrefs.GetInt(GameMaster.GameMaster.bahasa  + GameMaster.GameMaster.habitat[GameMaster.GameMaster.indexHabitat] + i)  >  0){
