@@ -65,41 +65,41 @@ public class Spawner : MonoBehaviour {
 					}
 					else if(jmlTutor==2)
 					{
-						int here =0;
+						int indexMakanan =0;
 						if(GameMaster.GameMaster.indexHabitat==0)
 						{
 							if(GameMaster.GameMaster.bahasa==0)
 							{
-								here = GameMaster.GameMaster.FDarat[GameMaster.GameMaster.UIdarat[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FDarat[GameMaster.GameMaster.UIdarat[GameMaster.GameMaster.indexhewan]];
 							}
 							else
 							{
-								here = GameMaster.GameMaster.FDarat[GameMaster.GameMaster.UEdarat[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FDarat[GameMaster.GameMaster.UEdarat[GameMaster.GameMaster.indexhewan]];
 							}
 						}
 						else if(GameMaster.GameMaster.indexHabitat==1)
 						{
 							if(GameMaster.GameMaster.bahasa==0)
 							{
-								here = GameMaster.GameMaster.FAir[GameMaster.GameMaster.UIair[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FAir[GameMaster.GameMaster.UIair[GameMaster.GameMaster.indexhewan]];
 							}
 							else
 							{
-								here = GameMaster.GameMaster.FAir[GameMaster.GameMaster.UEair[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FAir[GameMaster.GameMaster.UEair[GameMaster.GameMaster.indexhewan]];
 							}
 						}
 						else
 						{
 							if(GameMaster.GameMaster.bahasa==0)
 							{
-								here = GameMaster.GameMaster.FUdara[GameMaster.GameMaster.UIudara[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FUdara[GameMaster.GameMaster.UIudara[GameMaster.GameMaster.indexhewan]];
 							}
 							else
 							{
-								here = GameMaster.GameMaster.FUdara[GameMaster.GameMaster.UEudara[GameMaster.GameMaster.indexhewan]];
+								indexMakanan = GameMaster.GameMaster.FUdara[GameMaster.GameMaster.UEudara[GameMaster.GameMaster.indexhewan]];
 							}
 						}
-						var makanan = Instantiate(this.makanan[here], tempatSpawn[1], Quaternion.identity) as GameObject;
+						var makanan = Instantiate(this.makanan[indexMakanan], tempatSpawn[1], Quaternion.identity) as GameObject;
 						makanan.GetComponent<Font>().tutor=true;
 						makanan.GetComponent<Font>().tutorke=jmlTutor;
 					}
@@ -137,7 +137,7 @@ public class Spawner : MonoBehaviour {
 						Instantiate(makanan[Random.Range(0, makanan.Length)], tempatSpawn[Random.Range(0, 3)], Quaternion.identity);
 					}
 				}
-				// The timer resets after every spawn, tutorial or not, so spawns stay waittspawn
+				// The timer resets after every spawn, tutorial or not, so spawns stay waktuspawn
 				// apart.
 				timer=0;
 			}
