@@ -6,19 +6,17 @@ public class Tombol : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     public bool kanan;
     public void OnPointerDown(PointerEventData eventData)
     {
+        // Only an idle direction is overwritten, so while one button is held a press on the
+        // other is ignored.
+        if (GameMaster.Masukan.arah == GameMaster.Masukan.input.kosong)
         {
-            // Only an idle direction is overwritten, so while one button is held a press on the
-            // other is ignored.
-            if (GameMaster.Masukan.arah == GameMaster.Masukan.input.kosong)
+            if (kanan)
             {
-                if (kanan)
-                {
-                    GameMaster.Masukan.arah = GameMaster.Masukan.input.kanan;
-                }
-                else
-                {
-                    GameMaster.Masukan.arah = GameMaster.Masukan.input.kiri;
-                }
+                GameMaster.Masukan.arah = GameMaster.Masukan.input.kanan;
+            }
+            else
+            {
+                GameMaster.Masukan.arah = GameMaster.Masukan.input.kiri;
             }
         }
     }
