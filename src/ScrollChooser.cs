@@ -109,10 +109,10 @@ public class ScrollChooser : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// indexHewan is the slot position in the packed list, not the animal's own index; indexHistory
-	/// converts it.
+	/// indexItem is the slot position in the packed list; indexHistory turns it into the animal's
+	/// own index.
 	/// </summary>
-	public void pilih(int indexHewan)
+	public void pilih(int indexItem)
     {
         if (PlayerPrefs.GetInt("sfx") == 0)
         {   
@@ -121,27 +121,27 @@ public class ScrollChooser : MonoBehaviour {
 		Deskripsi.SetActive(true);
 		if(GameMaster.GameMaster.bahasa==0)
 		{
-			teksInd[indexHistory[indexHewan]].SetActive(true);
-			judulInd[indexHistory[indexHewan]].SetActive(true);
+			teksInd[indexHistory[indexItem]].SetActive(true);
+			judulInd[indexHistory[indexItem]].SetActive(true);
 		}
 		else
 		{
-			teksIng[indexHistory[indexHewan]].SetActive(true);
-			judulIng[indexHistory[indexHewan]].SetActive(true);
+			teksIng[indexHistory[indexItem]].SetActive(true);
+			judulIng[indexHistory[indexItem]].SetActive(true);
 		}
-		if(indexHistory[indexHewan]<6)
+		if(indexHistory[indexItem]<6)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[0];
 		}
-		else if(indexHistory[indexHewan]<12)
+		else if(indexHistory[indexItem]<12)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[1];
 		}
-		else if(indexHistory[indexHewan]<18)
+		else if(indexHistory[indexItem]<18)
 		{
 			Bg.GetComponent<Image>().sprite = spriteBg[2];
 		}
-		Hewan.GetComponent<Image>().sprite = spriteHewan[indexHistory[indexHewan]];
+		Hewan.GetComponent<Image>().sprite = spriteHewan[indexHistory[indexItem]];
 		Hewan.GetComponent<Image>().SetNativeSize();
 	}
 
